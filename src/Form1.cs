@@ -1060,7 +1060,7 @@ namespace Laser{
 			// 
 			// pictureBox4
 			// 
-			this.pictureBox4.Image = global::Laser.Properties.Resources.LanraVia;
+			this.pictureBox4.Image = global::Laser.Properties.Resources.ЖеняА;
 			this.pictureBox4.Location = new System.Drawing.Point(323, 265);
 			this.pictureBox4.Name = "pictureBox4";
 			this.pictureBox4.Size = new System.Drawing.Size(221, 301);
