@@ -3084,6 +3084,7 @@ namespace Laser{
 		M.YAxis.Title.Text = "Количестов фотонов ";
 		//выводим на экран
 		zedGraphControl1.AxisChange();
+		zedGraphControl1.Invalidate();
 		
 	    	}
 	    	catch
