@@ -1763,6 +1763,7 @@ namespace Laser{
 		{
 			panel1.Visible = false;
 			panel9.Visible = true;
+			panel9.BringToFront();
 		}
 
 		void button30_Click(object sender, System.EventArgs e)
