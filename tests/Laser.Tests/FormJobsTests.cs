@@ -52,7 +52,8 @@ namespace Laser.Tests
         [Fact]
         public void Start_OpensMaximizedOnTheMainMenuWithTenButtons()
         {
-            Assert.Equal(FormWindowState.Maximized, new Form1().WindowState);
+            using (var unshown = new Form1())
+                Assert.Equal(FormWindowState.Maximized, unshown.WindowState);
             using (var form = Open())
             {
                 Assert.Equal(10, Find<Panel>(form, "panel1").Controls.OfType<Button>().Count(b => b.Visible));
@@ -117,8 +118,14 @@ namespace Laser.Tests
                 var timer = (Timer)Field(form, "timer1");
                 Assert.True(timer.Enabled);
                 Assert.True((bool)Field(form, "d8"));
+                int start = model.N2;
+                bool moved = false;
                 for (int tick = 0; tick < 100; tick++)
+                {
                     Fire(form, "timer1_Tick");
+                    moved |= model.N2 != start;
+                }
+                Assert.True(moved);
                 Assert.Equal(20, model.N1 + model.N2);
                 Assert.Equal(model.N2, model.E.Count(e => e.e_level == 2));
 
