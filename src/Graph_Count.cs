@@ -41,11 +41,7 @@ namespace Laser
         public double pub_S { set { S = value; } }
         public double pub_SD { set { SD = value; } }
         public double pub_So { set { So = value; } }
-        /// <summary>
-        /// L is stored 5 larger than the value given: setting 20 stores 25 and reading returns 20,
-        /// while count and diff_count use 25.
-        /// </summary>
-        public double pub_L { get { return L - 5; } set { L = value + 5; } }
+        public double pub_L { get { return L; } set { L = value; } }
         /// <summary>
         /// A percent loss becomes a reflection factor, so 10 gives 0.9.
         /// </summary>

@@ -225,9 +225,9 @@ namespace Laser.Tests
                 Click(form, "button15");
                 var points = Find<ZedGraph.ZedGraphControl>(form, "zedGraphControl1").GraphPane.CurveList.Single().Points;
                 Assert.Equal(11, points.Count);
-                // Inputs 20 cm, 10 % and 60 %, gain 2.9: each pass multiplies by 0.9 · 0.4 · e^(2 · 0.029 · 25),
+                // Inputs 20 cm, 10 % and 60 %, gain 2.9: each pass multiplies by 0.9 · 0.4 · e^(2 · 0.029 · 20),
                 // and the points are scaled so that the largest is 1000.
-                double pass = 0.9 * 0.4 * Math.Exp(2 * 0.029 * 25);
+                double pass = 0.9 * 0.4 * Math.Exp(2 * 0.029 * 20);
                 Assert.Equal(1000, points[10].Y, 6);
                 Assert.Equal(1000 / Math.Pow(pass, 10), points[0].Y, 6);
 

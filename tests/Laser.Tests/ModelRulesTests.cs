@@ -116,8 +116,8 @@ namespace Laser.Tests
         public void GraphCount_StartsFromTheStartAreaThenScalesEachRoundTrip()
         {
             var model = new Graph_Count { pub_So = 1000, pub_L = 20, pub_p1 = 10, pub_p2 = 20, pub_alpha = 1, pub_diff = 0.2 };
-            // The gain runs over the set length plus 5: e^(2 · 0.01 · 25).
-            double gain = Math.Exp(0.5);
+            // The gain runs over the set length: e^(2 · 0.01 · 20).
+            double gain = Math.Exp(0.4);
             Assert.Equal(1000, model.count());
             Assert.Equal(1000 * 0.9 * 0.8 * gain, model.count(), 9);
             Assert.Equal(1000, model.diff_count());
