@@ -184,7 +184,8 @@ namespace Laser
 
         /// <summary>
         /// For an occupied slot, Ran(0, 10) &lt; 2 gives a 20% chance. With delete the particle is
-        /// removed and its row and column return to X and Y; otherwise its away counter starts.
+        /// removed, its away counter cleared and its row and column return to X and Y; otherwise its
+        /// away counter starts.
         /// </summary>
         public void Transparency(int i, int j, bool delete)
         {
@@ -197,6 +198,7 @@ namespace Laser
                     if (delete)
                     {
                         El[i][j] = null;
+                        away[i * 7 + j] = 0;
                         through[i][j] = true;
                         N--;
                         X.Add(i);

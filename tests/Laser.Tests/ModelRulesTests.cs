@@ -150,6 +150,7 @@ namespace Laser.Tests
             while (model.El[3][4] != null)
                 model.Transparency(3, 4, true);
             Assert.Equal(48, model.N);
+            Assert.Equal(0, model.away[3 * 7 + 4]);
             Assert.True(model.through[3][4]);
             Assert.False(model.charged);
             model.Recount();
