@@ -8,6 +8,7 @@ namespace Laser
 {
     class Count_Four : Count
     {
+        Random w_rnd = new Random(DateTime.Now.Millisecond);
         // new
         public Count_Four(int n) : base(n)
         { // new
@@ -26,7 +27,6 @@ namespace Laser
         public override void ReCountEnergy()
         {
             int rnd;
-            Random w_rnd = new Random(DateTime.Now.Millisecond);
             bool L = false;
             int E_level;
             for (int i = 0; i < N; i++)

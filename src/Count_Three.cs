@@ -10,6 +10,7 @@ namespace Laser
     //частный случай - трёхуровневая модель
     class Count_Three : Count
     {	
+        Random w_rnd = new Random(DateTime.Now.Millisecond);
         // new
         public Count_Three(int n) : base(n)
         {
@@ -26,7 +27,6 @@ namespace Laser
         {
             int rnd;
             bool L = false;
-            Random w_rnd = new Random(DateTime.Now.Millisecond);
             int E_level;
             for (int i = 0; i < N; i++)
             {
