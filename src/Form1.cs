@@ -1533,7 +1533,7 @@ namespace Laser{
 			button7.Visible = false;
 			button8.Visible = true;
 			timer1.Enabled = true;
-			timer1.Interval = trackBar1.Value;
+			timer1.Interval = 400 - trackBar1.Value;
 			Refresh();
 		}
 		//стоп
@@ -1649,6 +1649,7 @@ namespace Laser{
 			d7 = true;
 			vScrollBar1.Visible = true;
 			vScrollBar1.Value = vScrollBar1.Minimum;
+			Bolcman_H = vScrollBar1.Value;
 			pictureBox3.Visible = true;
 			panel7.Visible  = true;
 			B_Count = new Bolcman_Count(20);
@@ -1847,6 +1848,7 @@ namespace Laser{
 			e.Graphics.DrawLine(p,F[2].X, F[2].Y, F[2].X + 20, F[2].Y);
 			e.Graphics.DrawLine(p,F[2].X + 20, F[2].Y - 1, F[2].X + 10, F[2].Y + 10);
 			e.Graphics.DrawLine(p,F[2].X + 20, F[2].Y + 1, F[2].X + 10, F[2].Y - 10);
+			p.Dispose(); B1.Dispose();
 		}
 		//параметры рисуемые при 3ёх уровневой 
 		void draw_one_scheme_three(PaintEventArgs e)

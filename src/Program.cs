@@ -14,15 +14,15 @@ namespace Laser
         [STAThread]
         static void Main()
         {
-            // Any exception that leaves the form's message loop is caught and dropped, so the
-            // process ends with no error shown.
+            // Any exception that leaves the form's message loop is caught and shown before the
+            // process ends.
             try
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 Application.Run(new Form1());
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.ToString()); }
         } // Main
     } // class Program
 } // namespace Laser
