@@ -81,16 +81,16 @@ namespace Laser{
 
 		//переменные
 		
-		private bool d1 = false;
-		private bool d2 = false;
-		private bool d3 = false;
-		private bool d4 = false;
-		private bool d5 = false;
-		private bool d6 = false;
-		private bool d7 = false;
-		private bool d8 = false;
-		private bool d9 = false;
-		private bool d10 = false;
+		private bool show_scheme_three = false;
+		private bool show_scheme_four = false;
+		private bool show_inverse_three = false;
+		private bool show_inverse_four = false;
+		private bool show_rezonator = false;
+		private bool show_graphics = false;
+		private bool show_bolcman = false;
+		private bool show_bolcman_inverse = false;
+		private bool show_sphere_resonator = false;
+		private bool show_diffraction = false;
 		private bool transparency = false;
 		private bool lables       = true;
 		private int  build =0;
@@ -1294,16 +1294,16 @@ namespace Laser{
 			panel7.Visible      = false;
 			panel8.Visible      = false;
 			panel9.Visible   = false;
-			d1                  = false;
-			d2                  = false;
-			d3                  = false;
-			d4                  = false;
-			d5                  = false;
-			d6                  = false;
-			d7                  = false;
-			d8 = false;
-			d9 = false;
-			d10 = false;
+			show_scheme_three = false;
+			show_scheme_four = false;
+			show_inverse_three = false;
+			show_inverse_four = false;
+			show_rezonator = false;
+			show_graphics = false;
+			show_bolcman = false;
+			show_bolcman_inverse = false;
+			show_sphere_resonator = false;
+			show_diffraction = false;
 
 			//сбрасываем значение кнопки построить
 			build = 0;
@@ -1360,27 +1360,27 @@ namespace Laser{
 				Brushes.DarkSlateBlue,
 				midW-100,50
 			        );
-			if(d1||d2||d3||d4||d5||d6||d7||d8||d9||d10)
+			if(show_scheme_three||show_scheme_four||show_inverse_three||show_inverse_four||show_rezonator||show_graphics||show_bolcman||show_bolcman_inverse||show_sphere_resonator||show_diffraction)
 				panel1.Visible=false;
 			else if(!panel4.Visible) panel1.Visible=true;
-			if(d1) draw_one_scheme_three(e);
-			if(d2) draw_one_scheme_four(e);
+			if(show_scheme_three) draw_one_scheme_three(e);
+			if(show_scheme_four) draw_one_scheme_four(e);
 
-			if(d3) draw_inverse_three(e);
-			if(d4) draw_inverse_four(e);
+			if(show_inverse_three) draw_inverse_three(e);
+			if(show_inverse_four) draw_inverse_four(e);
 			
-			if(d5) draw_rezonator_scheme(e);
-			if(d6) draw_graphics(e);
+			if(show_rezonator) draw_rezonator_scheme(e);
+			if(show_graphics) draw_graphics(e);
 			
-			if(d7) draw_bolcman(e);
-			if(d8) draw_bolcman_inverse(e);
+			if(show_bolcman) draw_bolcman(e);
+			if(show_bolcman_inverse) draw_bolcman_inverse(e);
 
-			if(d9) {
+			if(show_sphere_resonator) {
 				draw_sphere_resonator(e);
 				midW = 100+(this.Width-300)/2;
 			}
 
-			if (d10) draw_diffraction(e);
+			if (show_diffraction) draw_diffraction(e);
 		}
 		// пересчет размеров формы
 		void Form1_Resize(object sender, System.EventArgs e)
@@ -1399,7 +1399,7 @@ namespace Laser{
 			// сбрасываем полет фотона
 			phot_fly = 0;
 			//если резонатор функционирует, то пересчитываем
-			if (d5)
+			if (show_rezonator)
 			{
 				int midW1 = midW;
 				int deltam = -5 + midW1/5;
@@ -1420,7 +1420,7 @@ namespace Laser{
 				if (Opt.N == 0 && takt == deltam/2) Opt.Recount();
 			}
 			//считаем прохождение фотонов в сферическом резонаторе
-			if (d9) 
+			if (show_sphere_resonator) 
 			{
 				Opt.Count_Sphere_refraction(transparency);
 				Opt.Check_Bounds();
@@ -1452,7 +1452,7 @@ namespace Laser{
 		//кнопки окна выбора темы
 		void button1_Click(object sender, System.EventArgs e)
 		{
-			d1 = true;
+			show_scheme_three = true;
 			panel3.Visible =true;
 			E.e_priv_level = 1;
 			E.e_level      = 1;
@@ -1461,7 +1461,7 @@ namespace Laser{
 		}
 		void button2_Click(object sender, System.EventArgs e)
 		{
-			d2 = true;
+			show_scheme_four = true;
 			button5.Text      = "Накачка";
 			E.e_level      = 1;
 			E.e_priv_level = 1;
@@ -1477,7 +1477,7 @@ namespace Laser{
 		//кнопки окна инверсной населенности
 		void button4_Click(object sender, System.EventArgs e)
 		{
-			d3 = true;
+			show_inverse_three = true;
 			takt = 0;
 			panel2.Visible = true;
 			button7.Visible = true;
@@ -1494,18 +1494,18 @@ namespace Laser{
 			int R = 0;
 			if (E.e_level == 1)
 			    {  
-				if (d1) R = 3;
-				if (d2) R = 4;
+				if (show_scheme_three) R = 3;
+				if (show_scheme_four) R = 4;
 			   }
 			if (E.e_level == 2)
 			    {
 			    	R = 1;
-			    	if (d1) E.photon = true;
+			    	if (show_scheme_three) E.photon = true;
 			    }
 			if (E.e_level == 3) 
 				{
 					R = 2;
-					if (d2) E.photon = true;
+					if (show_scheme_four) E.photon = true;
 				}
 			if (E.e_level == 4) {
 				R = 3;
@@ -1518,7 +1518,7 @@ namespace Laser{
 		//переходим в другое окошко
 		void button6_Click(object sender, System.EventArgs e)
 		{
-			d4 = true;
+			show_inverse_four = true;
 			takt = 0;
 			panel2.Visible = true;
 			button7.Visible = true;
@@ -1550,8 +1550,8 @@ namespace Laser{
 			Main_Count.Dispose();
 			takt=0;
 			//обновляем то что именно перед нами
-			if (d3) Main_Count = new Count_Three(N);
-			if (d4) Main_Count = new Count_Four(N);
+			if (show_inverse_three) Main_Count = new Count_Three(N);
+			if (show_inverse_four) Main_Count = new Count_Four(N);
 			timer1.Enabled = false;
 			button8.Visible = false;
 			button7.Visible = true;
@@ -1561,8 +1561,8 @@ namespace Laser{
 		void button10_Click(object sender, System.EventArgs e)
 		{
 			Opt = new Count_Opt(1);
-			d5 = true;
-			d9 = false;
+			show_rezonator = true;
+			show_sphere_resonator = false;
 			takt = 0;
 			panel4.Visible = true;
 			panel1.Visible = false;
@@ -1611,7 +1611,7 @@ namespace Laser{
 			try
 			{
 				GrCount    = new Graph_Count();
-				d6 =true;
+				show_graphics =true;
 
 				double l = integerInput1.Value;
 				GrCount.pub_L     = Convert.ToDouble(l);
@@ -1646,7 +1646,7 @@ namespace Laser{
 		//обработка событий при работе с панелью bolcman
 		void button16_Click(object sender, System.EventArgs e)
 		{
-			d7 = true;
+			show_bolcman = true;
 			vScrollBar1.Visible = true;
 			vScrollBar1.Value = vScrollBar1.Minimum;
 			Bolcman_H = vScrollBar1.Value;
@@ -1665,17 +1665,17 @@ namespace Laser{
 		{
 			timer1.Enabled = true;
 			timer1.Interval = 400- trackBar3.Value;
-			d8 = true;
+			show_bolcman_inverse = true;
 			timer3.Enabled =true;
-			d7 = false;
+			show_bolcman = false;
 			button19.Visible = true;
 		}
 		// вернулись обратно в процессс поглощения и спонтанного испускания
 		void button19_Click(object sender, System.EventArgs e)
 		{
 			timer1.Enabled =false;
-			d8 = false;
-			d7 = true;
+			show_bolcman_inverse = false;
+			show_bolcman = true;
 			vScrollBar1.Visible = true;
 			timer3.Enabled =false;
 			button19.Visible = false;
@@ -1703,17 +1703,17 @@ namespace Laser{
 			//уровней и сбрасываем соответствующие пункты меню
 			panel2.Visible  = false;
 			Main_Count.Dispose();
-			d3 = false;
-			d4 = false;
-			d8 = false;
+			show_inverse_three = false;
+			show_inverse_four = false;
+			show_bolcman_inverse = false;
 			Refresh();
 		}
 		
 		//обработка события закрытия и выхода в меню
 		void button24_Click(object sender, System.EventArgs e)
 		{
-			d1 = false;
-			d2 = false;
+			show_scheme_three = false;
+			show_scheme_four = false;
 			panel3.Visible = false;
 			Refresh();
 		}
@@ -1721,14 +1721,14 @@ namespace Laser{
 		void button25_Click(object sender, System.EventArgs e)
 		{
 			panel4.Visible = false;
-			d5 = false;
-			d9 = false;
+			show_rezonator = false;
+			show_sphere_resonator = false;
 			Refresh();
 		}
 
 		void button26_Click(object sender, System.EventArgs e)
 		{
-			d6 = false;
+			show_graphics = false;
 			integerInput1.Value = 20;
 			integerInput2.Value = 10;
 			integerInput4.Value = 60;
@@ -1738,7 +1738,7 @@ namespace Laser{
 
 		void button27_Click(object sender, System.EventArgs e)
 		{
-			d10 = false;
+			show_diffraction = false;
 			
 			build = 0;
 			buttonBuild.Text = "Построить";
@@ -1753,8 +1753,8 @@ namespace Laser{
 
 		void button28_Click(object sender, System.EventArgs e)
 		{
-			d8 = false;
-			d7 = false;
+			show_bolcman_inverse = false;
+			show_bolcman = false;
 			vScrollBar1.Visible = false;
 			pictureBox3.Visible = false;
 			panel7.Visible = false;
@@ -1799,7 +1799,7 @@ namespace Laser{
 		}
 		void buttonDiff_Click(object sender, System.EventArgs e)
 		{
-			d10 = true;
+			show_diffraction = true;
 			
 			panel6.Visible = true;
 			
@@ -3202,8 +3202,8 @@ namespace Laser{
 	    
 	    void radioButton1_CheckedChanged(object sender, System.EventArgs e)
 	    {
-	    	d5 = !d5;
-	    	d9 = false;
+	    	show_rezonator = !show_rezonator;
+	    	show_sphere_resonator = false;
 	    	timer1.Enabled = false;
 	    	button12.Visible = false;
 	    	button11.Visible =true;
@@ -3213,8 +3213,8 @@ namespace Laser{
 	    
 	    void radioButton2_CheckedChanged(object sender, System.EventArgs e)
 	    {
-	    	d9 = !d9;
-	    	d5 = false;
+	    	show_sphere_resonator = !show_sphere_resonator;
+	    	show_rezonator = false;
 
 	    	timer1.Enabled = false;
 	    	button12.Visible = false;

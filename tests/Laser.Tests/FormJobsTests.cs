@@ -117,7 +117,7 @@ namespace Laser.Tests
                 Click(form, "button18");
                 var timer = (Timer)Field(form, "timer1");
                 Assert.True(timer.Enabled);
-                Assert.True((bool)Field(form, "d8"));
+                Assert.True((bool)Field(form, "show_bolcman_inverse"));
                 int start = model.N2;
                 bool moved = false;
                 for (int tick = 0; tick < 100; tick++)
@@ -131,7 +131,7 @@ namespace Laser.Tests
 
                 Click(form, "button19");
                 Assert.False(timer.Enabled);
-                Assert.True((bool)Field(form, "d7"));
+                Assert.True((bool)Field(form, "show_bolcman"));
                 Click(form, "button28");
                 form.Refresh();
                 AssertScreen(form, "panel7", false);
@@ -197,8 +197,8 @@ namespace Laser.Tests
                 Assert.False(timer.Enabled);
 
                 Find<RadioButton>(form, "radioButton2").Checked = true;
-                Assert.True((bool)Field(form, "d9"));
-                Assert.False((bool)Field(form, "d5"));
+                Assert.True((bool)Field(form, "show_sphere_resonator"));
+                Assert.False((bool)Field(form, "show_rezonator"));
                 var sphere = (Count_Opt)Field(form, "Opt");
                 Assert.NotSame(flat, sphere);
                 Click(form, "button11");
