@@ -1888,22 +1888,22 @@ namespace Laser{
 			    	p.Color = Color.DarkSlateBlue;
 			    	//координаты фотона накачки
 			    	int X1 = X[0]+ShortEn/2;
-			    	int y1 = 300+phot_fly*5;
+			    	int phot_X = 300+phot_fly*5;
 			    	int Y1L = Y[0]-150;
-			    	if (y1 < X1-100)
+			    	if (phot_X < X1-100)
 			    		{
 			    			phot_fly++;
 			    			timer2.Enabled = true;
 			    		}
 			    	// фотон долетел до частицы
-		    		if (y1 >= X1-100 && y1 < X1+100)
+		    		if (phot_X >= X1-100 && phot_X < X1+100)
 			    		{
 			    			phot_fly++;
 			    			timer2.Enabled = true;
-			    			y1 = X1-100;
+			    			phot_X = X1-100;
 			    		}
 		    		// фотон поглощается - надо вернуть в изначальное положение
-			    	if (y1 >= X1-50)
+			    	if (phot_X >= X1-50)
 			    		{
 			    			phot_fly = 0;
 			    			timer2.Enabled = false;
@@ -1912,7 +1912,7 @@ namespace Laser{
 			    	if (timer2.Enabled)
 			    		{
 			    		e.Graphics.FillEllipse(Brushes.DarkSlateBlue,X1-30,Y[0]-30,60,60);
-			    		draw_photon(e,y1,Y1L,Color.Green);
+			    		draw_photon(e,phot_X,Y1L,Color.Green);
 			    		e.Graphics.DrawString("  Накачка",new Font("Arial",25),Brushes.Green,X[0]-50,Y[2]+100);
 			    		e.Graphics.DrawString("E  = E  - E ",new Font("Arial",25),Brushes.Green,X[0]-50,Y[2]+160);
 			    		e.Graphics.DrawString("ф",new Font("Arial",15),Brushes.Green,X[0]-25,Y[2]+180);
@@ -2033,23 +2033,23 @@ namespace Laser{
 			    	
 			    	//координаты фотона запуска
 			    	int X1 = X[0]+ShortEn/2;
-			    	int y1 = 300+phot_fly*5;
+			    	int phot_X = 300+phot_fly*5;
 			    	int Y1L = Y[0]-150;
 			    	
 			    	//столкновения
-			    	if (y1 < X1-100)
+			    	if (phot_X < X1-100)
 			    		{
 			    			phot_fly++;
 			    			timer2.Enabled = true;
 			    		}
-		    		if (y1 >= X1-100 && y1 < X1+100)
+		    		if (phot_X >= X1-100 && phot_X < X1+100)
 			    		{
 			    			phot_fly++;
 			    			timer2.Enabled = true;
-			    			y1 = X1-100;
+			    			phot_X = X1-100;
 			    		}
 		    		
-			    	if (y1 >= X1-50)
+			    	if (phot_X >= X1-50)
 			    		{
 			    			phot_fly = 0;
 			    			timer2.Enabled = false;
@@ -2058,7 +2058,7 @@ namespace Laser{
 			    	if (timer2.Enabled)
 			    		{
 			    		e.Graphics.FillEllipse(Brushes.DarkSlateBlue,X1-30,Y[0]-30,60,60);
-			    		draw_photon(e,y1,Y1L,Color.Green);
+			    		draw_photon(e,phot_X,Y1L,Color.Green);
 			    		// прорисовка перехода
 			    		e.Graphics.DrawLine(p,X1,Y[0],X1,Y[3]);
 			    		int Ys_beam = midH - 150;
@@ -2196,7 +2196,7 @@ namespace Laser{
 			int Xs = (2*midW-300)/N; // длина активной среды/Nчастиц у нас
 			int diameter = Xs/2-5; // вычисляем диаметр будущей сферы-сфера чуть меньше столба приходящегося на частицу
 			
-			int Yind, Ytxt;
+			int Xtxt, Ytxt;
 			
 			int i;
 			Electron e1;
@@ -2228,17 +2228,17 @@ namespace Laser{
 						if ((phot_X>=(X_0-80))&&(phot_X<(X_0+300)))
 						    {
 						    	if (i<8){
-						    		Yind = X_0+10;
+						    		Xtxt = X_0+10;
 						    		Ytxt = phot_Y -20;
 						    	}
 						    	else {
-						    		Yind = X_0-300;
+						    		Xtxt = X_0-300;
 						    		Ytxt = phot_Y -20;
 						    	}
 						    	draw_photon(e,X_0-80,phot_Y,Color.Green);
-						    	e.Graphics.DrawString(" Накачка\n E  = E   - E",new Font("Arial",25),Brushes.Green,Yind,Ytxt);
-						    	e.Graphics.DrawString(" ф",new Font("Arial",17),Brushes.Green,Yind+20,Ytxt+60);
-						    	e.Graphics.DrawString("  3          1",new Font("Arial",15),Brushes.Green,Yind+90,Ytxt+60);
+						    	e.Graphics.DrawString(" Накачка\n E  = E   - E",new Font("Arial",25),Brushes.Green,Xtxt,Ytxt);
+						    	e.Graphics.DrawString(" ф",new Font("Arial",17),Brushes.Green,Xtxt+20,Ytxt+60);
+						    	e.Graphics.DrawString("  3          1",new Font("Arial",15),Brushes.Green,Xtxt+90,Ytxt+60);
 						    	
 						    	if (phot_fly%20<10){e.Graphics.FillEllipse(Brushes.Aquamarine,X_0-diameter/2,Y[e1.e_priv_level-1]-diameter/2,diameter,diameter);}
 						    	else {e.Graphics.FillEllipse(Brushes.DarkSlateBlue,X_0-diameter/2,Y[e1.e_priv_level-1]-diameter/2,diameter,diameter);}
@@ -2267,17 +2267,17 @@ namespace Laser{
 				        	if(phot_fly < 100)
 				        	{
 				        		if(i<8){
-				        			Yind=X_0+10;
+				        			Xtxt=X_0+10;
 				        			Ytxt=phot_Y-20;
 				        		}
 				        		else {
-				        			Yind = X_0-300;
+				        			Xtxt = X_0-300;
 				        			Ytxt=phot_Y-20;
 				        		}
 				        		//рисуем текст испускания фотона
-				        		e.Graphics.DrawString(" Испускание\n E  = E   - E",new Font("Arial",25),Brushes.Red,Yind,Ytxt);
-				        		e.Graphics.DrawString("ф",new Font("Arial",17),Brushes.Red,Yind+30,Ytxt+55);
-				        		e.Graphics.DrawString(" 2        1",new Font("Arial",17),Brushes.Red,Yind+100,Ytxt+55);
+				        		e.Graphics.DrawString(" Испускание\n E  = E   - E",new Font("Arial",25),Brushes.Red,Xtxt,Ytxt);
+				        		e.Graphics.DrawString("ф",new Font("Arial",17),Brushes.Red,Xtxt+30,Ytxt+55);
+				        		e.Graphics.DrawString(" 2        1",new Font("Arial",17),Brushes.Red,Xtxt+100,Ytxt+55);
 								if(phot_fly%20<10){e.Graphics.FillEllipse(Brushes.Aquamarine,X_0-diameter/2,Y[e1.e_priv_level-1]-diameter/2,diameter,diameter);}
 								else {e.Graphics.FillEllipse(Brushes.DarkSlateBlue,X_0-diameter/2,Y[e1.e_priv_level-1]-diameter/2,diameter,diameter);}
 				        	}
@@ -2351,7 +2351,7 @@ namespace Laser{
 			int Xs = (2*midW-300)/N; // длина активной среды/Nчастиц у нас
 			int diameter = Xs/2-5; // вычисляем диаметр будущей сферы-сфера чуть меньше столба приходящегося на частицу
 			
-			int Yind, Ytxt;
+			int Xtxt, Ytxt;
 			
 			int i;
 			Electron e1;	
@@ -2387,17 +2387,17 @@ namespace Laser{
 						if ((phot_X>=(X_0-80))&&(phot_X<(X_0+300)))
 						    {
 						    	if (i<8){
-						    		Yind = X_0+10;
+						    		Xtxt = X_0+10;
 						    		Ytxt = phot_Y -20;
 						    	}
 						    	else {
-						    		Yind = X_0-300;
+						    		Xtxt = X_0-300;
 						    		Ytxt = phot_Y -20;
 						    	}
 						    	draw_photon(e,X_0-80,phot_Y,C);
-						    	e.Graphics.DrawString(" Накачка\n E  = E   - E",new Font("Arial",25),Brushes.Green,Yind,Ytxt);
-						    	e.Graphics.DrawString("3         0",new Font("Arial",17),Brushes.Green,Yind+100,Ytxt+55);
-						    	e.Graphics.DrawString("ф",new Font("Arial",17),Brushes.Green,Yind+28,Ytxt+50);
+						    	e.Graphics.DrawString(" Накачка\n E  = E   - E",new Font("Arial",25),Brushes.Green,Xtxt,Ytxt);
+						    	e.Graphics.DrawString("3         0",new Font("Arial",17),Brushes.Green,Xtxt+100,Ytxt+55);
+						    	e.Graphics.DrawString("ф",new Font("Arial",17),Brushes.Green,Xtxt+28,Ytxt+50);
 						    	if (phot_fly%20<10){e.Graphics.FillEllipse(Brushes.Aquamarine,X_0-diameter/2,Y[e1.e_priv_level-1]-diameter/2,diameter,diameter);}
 						    	else {e.Graphics.FillEllipse(Brushes.DarkSlateBlue,X_0-diameter/2,Y[e1.e_priv_level-1]-diameter/2,diameter,diameter);}
 						    }
@@ -2423,17 +2423,17 @@ namespace Laser{
 				        	if(phot_fly < 100)
 				        	{
 				        		if(i<8){
-				        			Yind = X_0+10;
+				        			Xtxt = X_0+10;
 				        			Ytxt=phot_Y-20;
 				        		}
 				        		else {
-				        			Yind = X_0-300;
+				        			Xtxt = X_0-300;
 				        			Ytxt=phot_Y-20;
 				        		}
 				        		//рисуем текст испускания фотона
-				        		e.Graphics.DrawString(" Испускание\n E  = E   - E",new Font("Arial",25),Brushes.Red,Yind,Ytxt);
-				        		e.Graphics.DrawString(" 2         1",new Font("Arial",17),Brushes.Red,Yind+95,Ytxt+55);
-				        		e.Graphics.DrawString("ф",new Font("Arial",17),Brushes.Red,Yind+30,Ytxt+50);
+				        		e.Graphics.DrawString(" Испускание\n E  = E   - E",new Font("Arial",25),Brushes.Red,Xtxt,Ytxt);
+				        		e.Graphics.DrawString(" 2         1",new Font("Arial",17),Brushes.Red,Xtxt+95,Ytxt+55);
+				        		e.Graphics.DrawString("ф",new Font("Arial",17),Brushes.Red,Xtxt+30,Ytxt+50);
 								if(phot_fly%20<10){e.Graphics.FillEllipse(Brushes.Aquamarine,X_0-diameter/2,Y_p-diameter/2,diameter,diameter);}
 								else {e.Graphics.FillEllipse(Brushes.DarkSlateBlue,X_0-diameter/2,Y_p-diameter/2,diameter,diameter);}
 				        	
@@ -2764,10 +2764,10 @@ namespace Laser{
 	    	Pen p = new Pen(Color.Green,3);
 	    	timer2.Interval = 30*timer1.Interval/300;
 	    	// рисуем линию разделения
-	    	Pen RyderLine = new Pen(Color.DarkSlateBlue);
-	    			RyderLine.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-				    RyderLine.DashOffset = 5;
-				    RyderLine.Width = 3;
+	    	Pen DividerLine = new Pen(Color.DarkSlateBlue);
+	    			DividerLine.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+				    DividerLine.DashOffset = 5;
+				    DividerLine.Width = 3;
 				    
 	    	Random r = new Random(DateTime.Now.Millisecond);
 	    	e.Graphics.DrawLine(Pens.Black,400,midH+250,2*midW,midH+250);
@@ -2796,7 +2796,7 @@ namespace Laser{
                     	//рисуем фотон, испущенный частицей при переходе вниз
                     	draw_photon(e,X_0 + 5*light,Bolcman_H + 50,B_Count.Color);
 			    		e.Graphics.FillEllipse(Brushes.DarkSlateBlue,X_0,y-diameter,2*diameter,2*diameter);
-			    		e.Graphics.DrawLine(RyderLine, X_0 + diameter, midH + 250, X_0 + diameter, Bolcman_H);
+			    		e.Graphics.DrawLine(DividerLine, X_0 + diameter, midH + 250, X_0 + diameter, Bolcman_H);
                     }
                     if (X_0 + 5*light >= 2*midW + 100) 
                     {
@@ -2847,7 +2847,7 @@ namespace Laser{
 						timer2.Enabled = false;
 						timer1.Enabled  = true;
 						NF = B_Count.N + 100;
-						e.Graphics.DrawLine(RyderLine, X_0 + diameter, midH + 250, X_0 + diameter, Bolcman_H);
+						e.Graphics.DrawLine(DividerLine, X_0 + diameter, midH + 250, X_0 + diameter, Bolcman_H);
 					}
 				}
 				
