@@ -42,7 +42,7 @@ namespace Laser
                     {
                         if (E_level == 3 && q == 2)
                             E[i].photon = true;
-                        E[i].e_level = (byte)q;
+                        E[i].e_level = q;
                         L = true;
                     }
                 }

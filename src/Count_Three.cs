@@ -41,7 +41,7 @@ namespace Laser
                     {
                         if (E_level == 2 && q == 1)
                             E[i].photon = true;
-                        E[i].e_level = (byte)q;
+                        E[i].e_level = q;
                         L = true;
                     }
                 }

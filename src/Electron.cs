@@ -17,7 +17,7 @@ namespace Laser
         {
             e_level = 1;
             photon = false;
-            e_priv_level = 1; ;
+            e_priv_level = 1;
             V = new Vector();
         } // Electron
 

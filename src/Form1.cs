@@ -1401,8 +1401,7 @@ namespace Laser{
 			//если резонатор функционирует, то пересчитываем
 			if (show_rezonator)
 			{
-				int midW1 = midW;
-				int deltam = -5 + midW1/5;
+				int deltam = -5 + midW/5;
 				
 				if ((takt+deltam/2)%(2*deltam) == 0) 
 				{
@@ -1613,17 +1612,13 @@ namespace Laser{
 				GrCount    = new Graph_Count();
 				show_graphics =true;
 
-				double l = integerInput1.Value;
-				GrCount.pub_L     = Convert.ToDouble(l);
+				GrCount.pub_L     = integerInput1.Value;
 
-				l =integerInput2.Value;
-				GrCount.pub_p2 = Convert.ToDouble(l);
+				GrCount.pub_p2 = integerInput2.Value;
 
-				l =integerInput4.Value;
-				GrCount.pub_p1 = Convert.ToDouble(l);
+				GrCount.pub_p1 = integerInput4.Value;
 
-				double m = doubleInput4.Value;
-				GrCount.pub_alpha = m;
+				GrCount.pub_alpha = doubleInput4.Value;
 				GrCount.pub_So    = 1000;
 
 				Refresh();
@@ -2010,7 +2005,7 @@ namespace Laser{
 			e.Graphics.DrawString("E",new Font("Arial",25),Brushes.Black,X[1]-60,Y[1]-20);
 			e.Graphics.DrawString("1",new Font("Arial",20),Brushes.Black,X[1]-35,Y[1]-10);
 			
-			e.Graphics.DrawLine(p,(int)X[2],(int)Y[2],(int)X[2]+ShortEn,(int)Y[2]);
+			e.Graphics.DrawLine(p,X[2],Y[2],X[2]+ShortEn,Y[2]);
 			e.Graphics.DrawString("E",new Font("Arial",25),Brushes.Black,X[2]-60,Y[2]-20);
 			e.Graphics.DrawString("2",new Font("Arial",20),Brushes.Black,X[2]-35,Y[2]-10);
 			
@@ -2205,7 +2200,7 @@ namespace Laser{
 			{
 				//если электрон переходит, то ему надо рисовать переходы
 				e1 = Main_Count.E[i];
-				int X_0 = 300+((i+1))*Xs;
+				int X_0 = 300+(i+1)*Xs;
 				int Y_i = Y[e1.e_level-1];
 				if (e1.e_level!=e1.e_priv_level)
 				    {
@@ -2359,7 +2354,7 @@ namespace Laser{
 			for (i=0; i<N; i++)
 			{
 				e1 = Main_Count.E[i];
-				int X_0 = 300+((i+1))*Xs;
+				int X_0 = 300+(i+1)*Xs;
 				int Y_i = Y[e1.e_level-1];
 				int Y_p = Y[e1.e_priv_level-1];
 				//если электрон переходит, то ему надо рисовать переходы
@@ -2481,7 +2476,6 @@ namespace Laser{
 	    void draw_rezonator_scheme(PaintEventArgs e)
 	    {
 	    	midH = this.Height/2 + 100;
-	    	int midW1 = midW;
 	    	
 	    	if (Opt.N>=1) e.Graphics.DrawString("Число фотонов в резонаторе\n                N = "+Opt.N,
 				new Font("Arial",25),
@@ -2501,10 +2495,10 @@ namespace Laser{
 		        	new Point(630,midH - 042)
 		    };
 		    Point[] X_Far ={
-		        	new Point(500 + (midW1 - 350),midH + 40),
-		        	new Point(500 + (midW1 - 350),midH - 110),
-		        	new Point(630 + (midW1 - 350),midH - 182),
-		        	new Point(630 + (midW1 - 350),midH - 042)
+		        	new Point(500 + (midW - 350),midH + 40),
+		        	new Point(500 + (midW - 350),midH - 110),
+		        	new Point(630 + (midW - 350),midH - 182),
+		        	new Point(630 + (midW - 350),midH - 042)
 		    };
 		    Point[] XPower ={
 		        	X_Center[0],
@@ -2524,7 +2518,7 @@ namespace Laser{
 		    e.Graphics.DrawPolygon(Pens.Black,X_Center);
 		    
 		    int i;
-		    for (i=0;i<4;i++) X_Near[i].X += midW1;
+		    for (i=0;i<4;i++) X_Near[i].X += midW;
 		    
 		    e.Graphics.FillPolygon(Brushes.Silver,X_Near);
 		    e.Graphics.DrawPolygon(Pens.Black,X_Near);
@@ -2545,14 +2539,14 @@ namespace Laser{
 		    int midHs = midH - 100;
 		    if (light<50) light++;
 		    
-		    int deltam = -5 + midW1/5; // длина активной среды / длину движущегося объекта = численность объектов
+		    int deltam = -5 + midW/5; // длина активной среды / длину движущегося объекта = численность объектов
 		    
 		    if (takt>=2*deltam)
 		    	{
 		    		takt = takt - (2*deltam)*((takt)/(2*deltam));
 		    	}
 		    if (takt <= deltam) {Ys = 370 + takt*5;}
-		    if (takt > deltam) {Ys = 370+midW1-(takt%deltam)*5;}
+		    if (takt > deltam) {Ys = 370+midW-(takt%deltam)*5;}
 		    
 			int s = 20, FS = 20;
 
@@ -2566,18 +2560,18 @@ namespace Laser{
  		    		{
 		    			z = midHs+l*s-6*k*s/10;
 		    			Xe = Ys+k*s;
-		    			if (Xe<340+midW1)
+		    			if (Xe<340+midW)
 		    			e.Graphics.FillEllipse(Brushes.Coral,Xe,z,FS,FS);
-		    			if (Xe>340+midW1)
+		    			if (Xe>340+midW)
 		    			e.Graphics.FillEllipse(Brushes.DarkSalmon,Xe,z,FS,FS);
 		    		}
 		    		if (Opt.through[k][l])
 		    		{
 		    			z = midHs+l*s-6*k*s/10;
-		    			Xe = 370+midW1+through*5+k*s;
+		    			Xe = 370+midW+through*5+k*s;
 		    			e.Graphics.FillEllipse(Brushes.Red,Xe,z,FS,FS);
 		    			e.Graphics.DrawString("Лазерное\nизлучение",new Font("Arial",20),
-					  Brushes.Red,2*midW1-50,midH - 200);
+					  Brushes.Red,2*midW-50,midH - 200);
 		    			if (through>30) Opt.through[k][l] = false;
 		    		}
 		    	}
@@ -2940,11 +2934,11 @@ namespace Laser{
 	    	e.Graphics.FillRectangle(Brushes.PapayaWhip,midW/2,3*midH/4,res_width,res_height);
 	    	e.Graphics.DrawRectangle(Pens.Red,midW/2,3*midH/4,res_width,res_height);
 	    	
-	    	e.Graphics.FillRectangle(Brushes.Silver,X,midH/2,10,res_height+(int)(midH/2));
-	    	e.Graphics.DrawRectangle(Pens.Black,X,midH/2,10,res_height+(int)(midH/2));
+	    	e.Graphics.FillRectangle(Brushes.Silver,X,midH/2,10,res_height+midH/2);
+	    	e.Graphics.DrawRectangle(Pens.Black,X,midH/2,10,res_height+midH/2);
 	    	
-	    	e.Graphics.FillRectangle(Brushes.Silver,midW/2-20,midH/2,10,res_height+(int)(midH/2));
-	    	e.Graphics.DrawRectangle(Pens.Black,midW/2-20,midH/2,10,res_height+(int)(midH/2));
+	    	e.Graphics.FillRectangle(Brushes.Silver,midW/2-20,midH/2,10,res_height+midH/2);
+	    	e.Graphics.DrawRectangle(Pens.Black,midW/2-20,midH/2,10,res_height+midH/2);
 	    	
 	    	//пусть наш лазер моделирует 50 лучей с шагом угла расходимости pi/700 rad
 	    	int N = 50; 
@@ -2986,8 +2980,7 @@ namespace Laser{
 	    			e.Graphics.DrawLine(p,start[i],end[i]);
 	    		}
 	    	}
-	    	double DIFF = (double)(phot_t)/(double)(N);
-	    	GrCount.pub_diff = DIFF;
+	    	GrCount.pub_diff = (double)phot_t/N;
 	    	}
 	    	Pen P2 = new Pen(Color.DarkSlateBlue,3);
 	    	
