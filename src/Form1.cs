@@ -2942,7 +2942,7 @@ namespace Laser{
 	    	
 	    	//пусть наш лазер моделирует 50 лучей с шагом угла расходимости pi/700 rad
 	    	int N = 50; 
-	    	double delta_f = 0.0044879895051282755;
+	    	double delta_f = Math.PI/700;
 	    	
 	    	double Delta = res_height/N;
 	    	int diff_N = 0, phot_t = 0;
