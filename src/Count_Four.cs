@@ -48,16 +48,16 @@ namespace Laser
                 }
             }
             //если нижние уровни пусты
-            int c1 = 0; int c2 = 0;
+            int c3 = 0; int c2 = 0;
             for (int i = 0; i < N; i++)
             {
-                if (E[i].e_level == 3) c1++;
+                if (E[i].e_level == 3) c3++;
                 if (E[i].e_level == 2) c2++;
             }
             LastInverse = Inverse;
             // Level 3 must be non-empty and hold at least as many electrons as level 2, so 5
             // against 2 gives true.
-            if (c1 >= c2 && c1 != 0) Inverse = true;
+            if (c3 >= c2 && c3 != 0) Inverse = true;
             else Inverse = false;
         } // ReCountEnergy
     } // class Count_Four
